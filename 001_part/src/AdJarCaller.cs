@@ -101,17 +101,16 @@ public static class AdJarCaller {
 		if (jo != null)
 		jo.Call("hideAd");
 	}
-	/// <summary>
-	/// Both analytics methods check the platform and object but pass nothing to Java.
-	/// </summary>
 	public static void analyticsSendScreen(string name) {
 		if (Application.platform == RuntimePlatform.Android)
 		if (jo != null) {
+			jo.Call("analyticsSendScreen", name);
 		}
 	}
 	public static void analyticsSendEvent(string category, string action, string label, int value) {
 		if (Application.platform == RuntimePlatform.Android)
 		if (jo != null) {
+			jo.Call("analyticsSendEvent", category, action, label, value);
 		}
 	}
 	#endregion

@@ -1,13 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// Start is empty, so this component has no effect.
+/// Hides the banner when its screen starts.
 /// </summary>
 public class HideAds : MonoBehaviour
 {
 	// Use this for initialization
 	void Start ()
 	{
-		
+		AdvancedPlugin.HideAds();
 	}
 }
