@@ -163,6 +163,9 @@ public class AdTests : SceneTest
 		AdJarCaller.ShowAds();
 		AdJarCaller.DisplayInterstitial();
 		AdJarCaller.analyticsSendScreen("off");
+		Add<AdSetID>("Ads");
+		Application.PlayFrame(0.05f);
+		Assert.Equal("start", Application.loadedLevelName);
 		Assert.Equal(0, Admob.bannerCalls + Admob.loads + Admob.displays);
 		Assert.NotEqual("off", Analytics.screen);
 		Assert.Equal(options, AdvancedActivity.optionsShown);

@@ -36,6 +36,25 @@ public class TweenTests : SceneTest
 	}
 
 	[Fact]
+	public void PanelsOnAnotherAxisSlideBackIntoPlace()
+	{
+		Tweener panel = Add<Tweener>("Panel");
+		panel.axis = "y";
+		panel.shown = true;
+		LoadinTween loading = Add<LoadinTween>("Loading");
+		loading.moveIn = 5;
+		loading.axis = "z";
+		Application.PlayFrame(0.05f);
+		loading.gameObject.SendMessage("OnLoading");
+		Play(30);
+
+		Assert.Equal(0, panel.transform.position.x);
+		Assert.Equal(0, panel.transform.position.y, 3);
+		Assert.Equal(0, loading.transform.position.x);
+		Assert.Equal(0, loading.transform.position.z, 3);
+	}
+
+	[Fact]
 	public void LoadinTweenSlidesAfterItsDelayAndCallsItsTargetBack()
 	{
 		LoadinTween loading = Add<LoadinTween>("Loading");

@@ -10,8 +10,8 @@ public class AdSetID : MonoBehaviour
 	void Update()
 	{
 		// Polled every frame until the interstitial either loads or fails, so the start level
-		// opens either way.
-		if (AdvancedPlugin.isLoaded() || AdvancedPlugin.isFailed())
+		// opens either way; off Android no interstitial comes, so it opens at once.
+		if (Application.platform != RuntimePlatform.Android || AdvancedPlugin.isLoaded() || AdvancedPlugin.isFailed())
 		{
 			AdvancedPlugin.DisplayInterstitial();
 			Application.LoadLevel("start");

@@ -7,9 +7,8 @@ public class LoadinTween : MonoBehaviour {
 	public GameObject target;
 	// Use this for initialization
 	void Start () {
-		// Starts offset by moveIn on x so the tween below moves it back, though the tween uses the
-		// axis field.
-		gameObject.transform.position -= new Vector3(moveIn,0,0);
+		// Starts offset by moveIn on axis so the tween below moves it back.
+		gameObject.transform.position -= new Vector3(axis=="x"?moveIn:0, axis=="y"?moveIn:0, axis=="z"?moveIn:0);
 	}
 	
 	// Update is called once per frame

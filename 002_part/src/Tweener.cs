@@ -12,8 +12,8 @@ public class Tweener : MonoBehaviour {
 	public string axis="x";
 	// Use this for initialization
 	void Start () {
-		// Starts offset by move on x; when shown, Start slides it back into place.
-		gameObject.transform.position -= new Vector3(move,0,0);
+		// Starts offset by move on axis; when shown, Start slides it back into place.
+		gameObject.transform.position -= new Vector3(axis=="x"?move:0, axis=="y"?move:0, axis=="z"?move:0);
 		if(shown){
 			iTween.MoveBy(gameObject, iTween.Hash(axis, move, "easeType", "easeInOutExpo", "loopType", "none", "delay", delay));
 		}
