@@ -27,7 +27,7 @@ public class PathFollow : MonoBehaviour
 			nextNodeMarker = new GameObject().transform;
 	}
 
-	void Test(int nodeIndex, out float distance, out float dot, bool primary)
+	void MeasureSegment(int nodeIndex, out float distance, out float dot, bool primary)
 	{
 		// Indexes one past either end wrap around the loop.
 		if (nodeIndex >= path.nodes.Length)
@@ -60,15 +60,15 @@ public class PathFollow : MonoBehaviour
 	
 	void Update ()	
 	{
-		float a, b;
-		Test(currentNode, out a, out b, true);
+		float distance, dot;
+		MeasureSegment(currentNode, out distance, out dot, true);
 
 		// Beyond the segment end: advance only if the car is also past the start of the next one,
 		// otherwise aim at the midpoint.
-		if (b > a)
+		if (dot > distance)
 		{
-			Test(currentNode + 1, out a, out b, false);
-			if (b >= 0)
+			MeasureSegment(currentNode + 1, out distance, out dot, false);
+			if (dot >= 0)
 			{
 				currentNode = currentNode + 1;
 				if (currentNode >= path.nodes.Length)
@@ -83,12 +83,12 @@ public class PathFollow : MonoBehaviour
 				nextNodeMarker.position = (path.nodes[currentNode].position + path.nodes[i].position) / 2.0f;
 			}
 		}
-		else if (b < 0)
+		else if (dot < 0)
 		{
 			// Before the segment start: step back only if the car is not beyond the end of the
 			// previous segment.
-			Test(currentNode - 1, out a, out b, false);
-			if (b <= a)
+			MeasureSegment(currentNode - 1, out distance, out dot, false);
+			if (dot <= distance)
 			{
 				currentNode = currentNode - 1;
 				if (currentNode < 0)
